@@ -1,0 +1,24 @@
+using System;
+using System.Windows.Forms;
+namespace QIS.QISclass
+{
+    class Justic
+    {
+
+        public bool isNumberic(string TextOfTextbox)
+        {
+            bool temp = false;
+            string tempString = TextOfTextbox.Trim();
+            for (int i = 0; i < tempString.Length; i++)
+            {
+                if (!Char.IsNumber(tempString[i]))
+                {
+                    temp = false;
+                    return temp;
+                }
+                temp = true;
+            }
+            return temp;
+        }
+    }
+}
