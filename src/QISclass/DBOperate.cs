@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using Microsoft.Office.Core;
 
 
 namespace QIS.QISclass
@@ -159,7 +158,7 @@ namespace QIS.QISclass
         ///     Operate database  
         ///wirte or delete or update data from the database: QIS
         ///</summary>
-        public int OperateData(string strSql)
+        public int OperateData(string strSql, params SqlParameter[] parameters)
         {
             int result = 0;
 
@@ -170,6 +169,7 @@ namespace QIS.QISclass
                 {
                     con.Open();
                     SqlCommand cmd = new SqlCommand(strSql, strConnection);
+                    cmd.Parameters.AddRange(parameters);
                     result = cmd.ExecuteNonQuery(); 
                 }
             }
@@ -461,7 +461,7 @@ namespace QIS.QISclass
         ///The function is used to 
         ///     get datatable from the database: QIS
         ///</summary>
-        public DataSet GetTable(string sql)
+        public DataSet GetTable(string sql, params SqlParameter[] parameters)
         {
             DataSet ds = null;
             SqlConnection strConnection = getConnect();
@@ -471,6 +471,7 @@ namespace QIS.QISclass
                 {
                     con.Open();
                     SqlDataAdapter adapter = new SqlDataAdapter(sql, strConnection);
+                    adapter.SelectCommand.Parameters.AddRange(parameters);
                     ds = new DataSet();
                     adapter.Fill(ds);
                     ds.Dispose();
@@ -790,6 +791,7 @@ namespace QIS.QISclass
         ///</summary>
         public void ExceptionMessageShow(Exception ex)
         {
+            MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         public void moveRepeatItemforComboBox(ComboBox cb)
