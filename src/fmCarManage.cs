@@ -186,7 +186,7 @@ namespace QIS
                     switch (toolStripComboBox1.Text)
                     {
                         case "按SCAR编号":
-                            str_find = str_find + " where CAR编号 like '%" + this.toolStripTextBox1.Text.Trim().Replace("'", "''") + "%' order by SCAR编号 Desc";
+                            str_find = str_find + " where SCAR编号 like '%" + this.toolStripTextBox1.Text.Trim().Replace("'", "''") + "%' order by SCAR编号 Desc";
                             break;
                         case "按物料编码":
                             str_find = str_find + " where 物料编号 like '%" + this.toolStripTextBox1.Text.Trim().Replace("'", "''") + "%'  order by SCAR编号 Desc ";
@@ -233,7 +233,7 @@ namespace QIS
                     switch (toolStripComboBox1.Text)
                     {
                         case "按CCAR编号":
-                            str_find = str_find + " where CAR编号 like '%" + this.toolStripTextBox1.Text.Trim().Replace("'", "''") + "%'  order by CCAR编号 Desc";
+                            str_find = str_find + " where CCAR编号 like '%" + this.toolStripTextBox1.Text.Trim().Replace("'", "''") + "%'  order by CCAR编号 Desc";
                             break;
                         case "按产品型号":
                             str_find = str_find + " where 产品型号 like '%" + this.toolStripTextBox1.Text.Trim().Replace("'", "''") + "%'  order by CCAR编号 Desc";
