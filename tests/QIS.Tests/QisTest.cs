@@ -24,7 +24,7 @@ public abstract class QisTest : IDisposable
     readonly Timer watch = new Timer { Interval = 50 };
     List<string> texts = new List<string>();
     readonly List<string> unexpected = new List<string>();
-    DialogResult answer;
+    DialogResult answer = DialogResult.OK;
     string saveAs;
 
     protected QisTest()
@@ -43,7 +43,6 @@ public abstract class QisTest : IDisposable
                 f.DialogResult = message != null ? answer : DialogResult.OK;
             }
         };
-        watch.Start();
         texts = unexpected;
         foreach (string table in new[] { "Operators", "Employee", "Supliers", "Customers", "CAR", "SCAR", "CCAR", "ActionList", "QualityMeeting", "Reliability" })
             Exec("delete from " + table);
@@ -94,15 +93,17 @@ public abstract class QisTest : IDisposable
     }
 
     /// <summary>Clicks a button of the logon window and returns the screen it opened.</summary>
-    protected static T Open<T>(LogonWindow window, string button) where T : Form
+    protected T Open<T>(LogonWindow window, string button) where T : Form
     {
         Call(window, button);
         return Application.OpenForms.OfType<T>().Last();
     }
 
     /// <summary>Invokes a private event handler of a form.</summary>
-    protected static void Call(object form, string handler)
+    protected void Call(object form, string handler)
     {
+        // The timer runs on the thread that starts it: the test's own.
+        watch.Enabled = true;
         MethodInfo m = form.GetType().GetMethod(handler, Any);
         object args = m.GetParameters().Length == 2 && m.GetParameters()[1].ParameterType == typeof(DataGridViewCellEventArgs)
             ? new DataGridViewCellEventArgs(0, 0) : EventArgs.Empty;
