@@ -340,7 +340,7 @@ namespace QIS
             this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new Size(759, 472);
             this.dataGridView1.TabIndex = 12;
-            this.dataGridView1.CellContentDoubleClick += new DataGridViewCellEventHandler(this.DataGridView1CellContentDoubleClick);
+            this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.DataGridView1CellContentDoubleClick);
             // 
             // fmReliability
             // 

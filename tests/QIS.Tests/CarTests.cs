@@ -133,7 +133,7 @@ public class CarTests : QisTest
         Record(kind, "X2", "2026-01-01");
         fmCAR screen = Screen(kind);
         Select(screen, "X1");
-        Call(screen, "DataGridView1CellContentDoubleClick");
+        DoubleClick(screen);
         string text = screen.fminforshow.inforText;
         Assert.Contains(kind + "编号： X1", text);
         Assert.Contains("A1:\r\n原因:cause one\r\n内容: fix one\r\n负责人：张三\r\n", text);
@@ -144,7 +144,7 @@ public class CarTests : QisTest
         screen.fminforshow.Close();
         Assert.False(screen.fminforshow.Visible);
         Select(screen, "X2");
-        Call(screen, "DataGridView1CellContentDoubleClick");
+        DoubleClick(screen);
         Assert.True(screen.fminforshow.Visible);
         Assert.Contains(kind + "编号： X2", screen.fminforshow.inforText);
     }

@@ -105,9 +105,7 @@ public abstract class QisTest : IDisposable
         // The timer runs on the thread that starts it: the test's own.
         watch.Enabled = true;
         MethodInfo m = form.GetType().GetMethod(handler, Any);
-        object args = m.GetParameters().Length == 2 && m.GetParameters()[1].ParameterType == typeof(DataGridViewCellEventArgs)
-            ? new DataGridViewCellEventArgs(0, 0) : EventArgs.Empty;
-        try { m.Invoke(form, m.GetParameters().Length == 0 ? null : new[] { null, args }); }
+        try { m.Invoke(form, m.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty }); }
         catch (TargetInvocationException e) { throw e.InnerException; }
     }
 
@@ -166,6 +164,14 @@ public abstract class QisTest : IDisposable
     {
         var grid = (DataGridView)screen.GetType().GetField("dataGridView1").GetValue(screen);
         return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToList();
+    }
+
+    /// <summary>Double-clicks the first cell of the selected row, as the grid raises it.</summary>
+    protected void DoubleClick(Form screen)
+    {
+        var grid = (DataGridView)screen.GetType().GetField("dataGridView1").GetValue(screen);
+        watch.Enabled = true;
+        typeof(DataGridView).GetMethod("OnCellDoubleClick", Any).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, grid.SelectedRows[0].Index) });
     }
 
     /// <summary>Selects the row of the grid that holds the given number in its first column.</summary>

@@ -85,7 +85,7 @@ public class QualityMeetingTests : QisTest
         Meeting("M1", "2026-01-05", "张三", "来料不良", "A1");
         fmQualityMeeting screen = Screen();
         Select(screen, "M1");
-        Call(screen, "dataGridView1_CellContentDoubleClick");
+        DoubleClick(screen);
         string text = screen.fminforshow.inforText;
         Assert.Contains("会议主题： 来料不良", text);
         Assert.Contains("以下为会议内容记录：\r\nA1:\r\n原因:cause one\r\n内容: fix one\r\n负责人：张三\r\n", text);

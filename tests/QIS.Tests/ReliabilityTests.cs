@@ -71,7 +71,7 @@ public class ReliabilityTests : QisTest
         Test("R1", "pn-1", "高温", "进行中", "OK");
         fmReliability screen = Screen();
         Select(screen, "R1");
-        Call(screen, "DataGridView1CellContentDoubleClick");
+        DoubleClick(screen);
         Assert.Contains("试验名称： 高温\r\n\r\n试验开始日期：", screen.fminforshow.inforText);
         Assert.True(screen.fminforshow.Visible);
     }
