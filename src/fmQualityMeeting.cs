@@ -388,6 +388,8 @@ namespace QIS
             // 
             // toolStripTextBox1
             // 
+            // Mono gives a TextBox no preferred width, so the menu would leave the box no room.
+            this.toolStripTextBox1.TextBox.MinimumSize = new Size(100, 0);
             this.toolStripTextBox1.Name = "toolStripTextBox1";
             this.toolStripTextBox1.Size = new Size(100, 23);
             // 
