@@ -384,6 +384,7 @@ namespace QIS
             this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new Size(833, 457);
             this.dataGridView1.TabIndex = 13;
+            // CellDoubleClick rather than CellContentDoubleClick, which Mono never raises.
             this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellContentDoubleClick);
             // 
             // toolStripTextBox1

@@ -342,6 +342,7 @@ namespace QIS
             this.dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dataGridView1.Size = new Size(759, 472);
             this.dataGridView1.TabIndex = 12;
+            // CellDoubleClick rather than CellContentDoubleClick, which Mono never raises.
             this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.DataGridView1CellContentDoubleClick);
             // 
             // fmReliability
