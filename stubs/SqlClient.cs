@@ -86,7 +86,7 @@ namespace System.Data.SqlClient
 
     public class SqlDataAdapter
     {
-        public SqlCommand SelectCommand;
+        public SqlCommand SelectCommand { get; set; }
 
         public SqlDataAdapter(string selectCommandText, SqlConnection selectConnection)
         {
