@@ -7,7 +7,11 @@ using Xunit;
 
 public class CarTests : QisTest
 {
-    /// <summary>Adds a record of a kind: issued on the given day, reply due ten days later.</summary>
+    /// <summary>
+    /// Adds a record of a kind: issued on the given day, reply due ten days later. The party is the
+    /// supplier (SCAR), the customer (CCAR) or the issuer (CAR); the form also fills 责任部门, or for
+    /// SCAR, which has none, 发行人.
+    /// </summary>
     static void Record(string kind, string no, string issued, string pn = "", string party = "", string form = "", string owner = "",
         bool replied = false, bool closed = false, string actions = "")
     {

@@ -22,7 +22,7 @@ public abstract class QisTest : IDisposable
     const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
 
     readonly Timer watch = new Timer { Interval = 50 };
-    List<string> texts = new List<string>();
+    List<string> texts;
     readonly List<string> unexpected = new List<string>();
     DialogResult answer = DialogResult.OK;
     string saveAs;
@@ -60,13 +60,7 @@ public abstract class QisTest : IDisposable
     /// <summary>Runs SQL on the test database, the values passed as @p0, @p1, ...</summary>
     protected static void Exec(string sql, params object[] values)
     {
-        using (var con = new MySqlConnection(ConfigurationManager.ConnectionStrings["QISMariaDB"].ConnectionString))
-        {
-            con.Open();
-            var cmd = new MySqlCommand(sql, con);
-            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
-            cmd.ExecuteNonQuery();
-        }
+        Scalar(sql, values);
     }
 
     protected static object Scalar(string sql, params object[] values)
@@ -117,7 +111,7 @@ public abstract class QisTest : IDisposable
     /// <summary>Sets the Text of a control, or the Value, Checked of a date picker or check box.</summary>
     protected static void Set(object form, string field, object value)
     {
-        object control = form.GetType().GetField(field, Any).GetValue(form);
+        object control = Get<object>(form, field);
         if (control is DateTimePicker) ((DateTimePicker)control).Value = (DateTime)value;
         else if (control is CheckBox) ((CheckBox)control).Checked = (bool)value;
         else if (control is ToolStripItem) ((ToolStripItem)control).Text = (string)value;
@@ -126,7 +120,7 @@ public abstract class QisTest : IDisposable
 
     protected static string Text(object form, string field)
     {
-        object control = form.GetType().GetField(field, Any).GetValue(form);
+        object control = Get<object>(form, field);
         return control is ToolStripItem ? ((ToolStripItem)control).Text : ((Control)control).Text;
     }
 
@@ -162,14 +156,14 @@ public abstract class QisTest : IDisposable
     /// <summary>The values of one column of a screen's grid.</summary>
     protected static List<string> Column(Form screen, int column)
     {
-        var grid = (DataGridView)screen.GetType().GetField("dataGridView1").GetValue(screen);
+        var grid = Get<DataGridView>(screen, "dataGridView1");
         return grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToList();
     }
 
     /// <summary>Double-clicks the first cell of the selected row, as the grid raises it.</summary>
     protected void DoubleClick(Form screen)
     {
-        var grid = (DataGridView)screen.GetType().GetField("dataGridView1").GetValue(screen);
+        var grid = Get<DataGridView>(screen, "dataGridView1");
         watch.Enabled = true;
         typeof(DataGridView).GetMethod("OnCellDoubleClick", Any).Invoke(grid, new object[] { new DataGridViewCellEventArgs(0, grid.SelectedRows[0].Index) });
     }
@@ -177,7 +171,7 @@ public abstract class QisTest : IDisposable
     /// <summary>Selects the row of the grid that holds the given number in its first column.</summary>
     protected static void Select(Form screen, string number)
     {
-        var grid = (DataGridView)screen.GetType().GetField("dataGridView1").GetValue(screen);
+        var grid = Get<DataGridView>(screen, "dataGridView1");
         grid.ClearSelection();
         foreach (DataGridViewRow row in grid.Rows)
             if (row.Cells[0].Value.ToString() == number) row.Selected = true;
