@@ -292,14 +292,14 @@ namespace QIS
                 MessageBox.Show("无权限操作！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            // With full-row selection the first selected cell is the record number of the chosen
-            // row.
+            // The record number is the first cell of the selected row; the order of SelectedCells
+            // is not the column order.
             if (dataGridView1.SelectedCells.Count == 0)
             {
                 MessageBox.Show("请选择要修改的信息", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            string dataid = dataGridView1.SelectedCells[0].Value.ToString();
+            string dataid = dataGridView1.SelectedCells[0].OwningRow.Cells[0].Value.ToString();
             fmCAR_Change fmcarchange = new fmCAR_Change();
             fmcarchange.carStyle = carStyle;
             fmcarchange.dataid = dataid;
@@ -413,10 +413,9 @@ namespace QIS
                     fminformation = fminformation + "原因:" + dsactionid.Tables[0].Rows[0][2] + "\r\n";
                     fminformation = fminformation + "内容: " + dsactionid.Tables[0].Rows[0][3] + "\r\n";
                     fminformation = fminformation + "负责人：" + dsactionid.Tables[0].Rows[0][4] + "\r\n";
-                    // Substring(0, 10) keeps the first ten characters of the date text, which
-                    // assumes the date string is at least ten characters long.
+                    // The dates are shown in the short date form, without the time.
                     fminformation = fminformation + "计划完成日期：" +
-                                    dsactionid.Tables[0].Rows[0][6].ToString().Substring(0, 10) + "\r\n";
+                                    Convert.ToDateTime(dsactionid.Tables[0].Rows[0][6]).ToShortDateString() + "\r\n";
                     // A completion date containing "2099" marks an action that has not finished
                     // yet, so it is shown as unfinished instead of as a date.
                     if (dsactionid.Tables[0].Rows[0][7].ToString().Contains("2099"))
@@ -426,7 +425,7 @@ namespace QIS
                     else
                     {
                         fminformation = fminformation + "实际完成日期：" +
-                                        dsactionid.Tables[0].Rows[0][7].ToString().Substring(0, 10) + "\r\n";
+                                        Convert.ToDateTime(dsactionid.Tables[0].Rows[0][7]).ToShortDateString() + "\r\n";
                     }
 
                     // The closed flag arrives as text; only "FALSE" in any letter case counts as
@@ -469,9 +468,9 @@ namespace QIS
                 MessageBox.Show("请选择要生成CAR报告的信息", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            // The first selected cell holds the record number, because the grid selects whole rows
-            // and the number is the first column of each view.
-            string dataid = dataGridView1.SelectedCells[0].Value.ToString();
+            // The record number is the first column of each view, so it is read from the first
+            // cell of the selected row.
+            string dataid = dataGridView1.SelectedCells[0].OwningRow.Cells[0].Value.ToString();
             string strSQL = "";
             string appPath = Application.StartupPath;
 
@@ -719,9 +718,9 @@ namespace QIS
                     ds.Dispose();
                     s = s + ds.Tables[0].Rows[0][3] + "\r\n";
                     s = s + "负责人：" + ds.Tables[0].Rows[0][4] + "    ";
-                    // Only the first ten characters of the planned date text are kept.
+                    // The planned date is shown in the short date form, without the time.
                     s = s + "完成日期：" +
-                                    ds.Tables[0].Rows[0][6].ToString().Substring(0, 10) + "\r\n";
+                                    Convert.ToDateTime(ds.Tables[0].Rows[0][6]).ToShortDateString() + "\r\n";
                 }
             }
             catch

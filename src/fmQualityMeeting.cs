@@ -120,15 +120,14 @@ namespace QIS
                     inf = inf + "原因:" + ds.Tables[0].Rows[0][2].ToString() + "\r\n";
                     inf = inf + "内容: " + ds.Tables[0].Rows[0][3].ToString() + "\r\n";
                     inf = inf + "负责人：" + ds.Tables[0].Rows[0][4].ToString() + "\r\n";
-                    // Only the first ten characters of the date text are kept, so a value shorter
-                    // than ten characters throws here.
-                    inf = inf + "计划完成日期：" + ds.Tables[0].Rows[0][6].ToString().Substring(0, 10) + "\r\n";
+                    // The dates are shown in the short date form, without the time.
+                    inf = inf + "计划完成日期：" + Convert.ToDateTime(ds.Tables[0].Rows[0][6]).ToShortDateString() + "\r\n";
                     // An actual-completion value containing 2099 counts as not finished. Any other
                     // value is shown as a real completion date.
                     if (ds.Tables[0].Rows[0][7].ToString().Contains("2099"))
                         inf += "实际完成日期：未完成\r\n";
                     else
-                        inf = inf + "实际完成日期：" + ds.Tables[0].Rows[0][7].ToString().Substring(0, 10) + "\r\n";
+                        inf = inf + "实际完成日期：" + Convert.ToDateTime(ds.Tables[0].Rows[0][7]).ToShortDateString() + "\r\n";
 
                     // The closed flag is compared as text, ignoring case. Only "FALSE" counts as
                     // open, and any other value, including empty, shows as closed.
@@ -258,9 +257,8 @@ namespace QIS
                     MessageBox.Show("请选择要修改的信息", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                // The value of the first selected cell is passed to the edit form as the record
-                // id.
-                string tid = dataGridView1.SelectedCells[0].Value.ToString();
+                // The first cell of the selected row is passed to the edit form as the record id.
+                string tid = dataGridView1.SelectedCells[0].OwningRow.Cells[0].Value.ToString();
                 fmQltMtUpdate fp = new fmQltMtUpdate();
                 fp.datableId = tid;
                 fp.MyEvent += new MyDelegate(this.fmQualityMeeting_Event);

@@ -88,9 +88,9 @@ namespace QIS
                 MessageBox.Show("请选择要修改的信息", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            // The first selected cell is taken as the test number. Both queries put ReliabityNo
-            // first.
-            string dataid = dataGridView1.SelectedCells[0].Value.ToString();
+            // The first cell of the selected row is taken as the test number. Both queries put
+            // ReliabityNo first.
+            string dataid = dataGridView1.SelectedCells[0].OwningRow.Cells[0].Value.ToString();
             fmReliability_Change fmchange = new fmReliability_Change();
             fmchange.dataid = dataid;
             // The update form reloads the grid through the same callback.
@@ -113,7 +113,7 @@ namespace QIS
             }
             else
             {
-                dataid = dataGridView1.SelectedCells[0].Value.ToString();
+                dataid = dataGridView1.SelectedCells[0].OwningRow.Cells[0].Value.ToString();
                 // Quotes are doubled so an id containing ' stays inside the string literal.
                 sql ="delete from Reliability where ReliabityNo='"+dataid.Replace("'", "''")+"'";
                 
@@ -157,10 +157,9 @@ namespace QIS
 
         private void toolStripMenuItem1_Click_1(object sender, EventArgs e)
         {
-            // This query drops the Remark column and overwrites str, which refresh, delete and the
-            // add/update callbacks all rebind with. After any search, those show every row again,
-            // but without the remark column.
-            str = "select ReliabityNo as '试验编号',ProductPN as '试验产品/物料',ReliabityPopurse as '试验目的', TestItemNo as '试验项目编号',TestItem as '试验名称', StartDate as '试验开始日期', NeXtDueDate as '下阶段到期日', TestStatus as '试验状态', TestResult as '试验结果' from Reliability";
+            // The search lists without the Remark column. It has its own query, so refresh, delete
+            // and the add/update callbacks still list every column through the field str.
+            string str = "select ReliabityNo as '试验编号',ProductPN as '试验产品/物料',ReliabityPopurse as '试验目的', TestItemNo as '试验项目编号',TestItem as '试验名称', StartDate as '试验开始日期', NeXtDueDate as '下阶段到期日', TestStatus as '试验状态', TestResult as '试验结果' from Reliability";
             string sql = "";
             // && binds tighter than ||, so this rejects the search when the combo text is none of
             // the four options or the keyword is empty. The combo's initial text is not an option,

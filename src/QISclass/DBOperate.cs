@@ -223,6 +223,7 @@ namespace QIS.QISclass
             }
             catch
             {
+                MessageBox.Show("数据操作(写入数据库)失败，请重试或联系管理员处理。", "操作失败", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             finally
             {
