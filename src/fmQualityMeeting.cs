@@ -14,9 +14,9 @@ namespace QIS
 
         public DataGridView dataGridView1;
         private ToolStripMenuItem 刷新ToolStripMenuItem;
-        private ToolStripMenuItem 显示前1000条记录ToolStripMenuItem;
         private ToolStripMenuItem 显示前500条记录ToolStripMenuItem;
         private ToolStripMenuItem 显示前200条记录ToolStripMenuItem;
+        private ToolStripMenuItem 显示前100条记录ToolStripMenuItem;
         private ToolStripMenuItem toolStripMenuItem2;
         private ToolStripMenuItem 显示全部ToolStripMenuItem;
 
@@ -146,24 +146,20 @@ namespace QIS
             fminforshow.Show();
         }
         //查看100条
-        private void 显示前200条记录ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 显示前100条记录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The handler is named for 200, but it loads 100 rows, which matches its menu text
-            // "显示前100条记录".
             QIS.QISclass.DBOperate db = new QIS.QISclass.DBOperate();
             db.BindDataGridView(dataGridView1, sql_100); 
         }
         //查看200条
-        private void 显示前500条记录ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 显示前200条记录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The handler is named for 500, but it loads 200 rows, which matches its menu text.
             QIS.QISclass.DBOperate db = new QIS.QISclass.DBOperate();
             db.BindDataGridView(dataGridView1, sql_200);
         }
         //查看500条
-        private void 显示前1000条记录ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 显示前500条记录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            // The handler is named for 1000, but it loads 500 rows, which matches its menu text.
             QIS.QISclass.DBOperate db = new QIS.QISclass.DBOperate();
             db.BindDataGridView(dataGridView1, sql_500); 
         }
@@ -294,9 +290,9 @@ namespace QIS
             this.修改ToolStripMenuItem = new ToolStripMenuItem();
             this.toolStripMenuItem1 = new ToolStripMenuItem();
             this.toolStripMenuItem2 = new ToolStripMenuItem();
+            this.显示前100条记录ToolStripMenuItem = new ToolStripMenuItem();
             this.显示前200条记录ToolStripMenuItem = new ToolStripMenuItem();
             this.显示前500条记录ToolStripMenuItem = new ToolStripMenuItem();
-            this.显示前1000条记录ToolStripMenuItem = new ToolStripMenuItem();
             this.显示全部ToolStripMenuItem = new ToolStripMenuItem();
             this.刷新ToolStripMenuItem = new ToolStripMenuItem();
             this.groupBox1.SuspendLayout();
@@ -443,35 +439,35 @@ namespace QIS
             // toolStripMenuItem2
             // 
             this.toolStripMenuItem2.DropDownItems.AddRange(new ToolStripItem[] {
+            this.显示前100条记录ToolStripMenuItem,
             this.显示前200条记录ToolStripMenuItem,
             this.显示前500条记录ToolStripMenuItem,
-            this.显示前1000条记录ToolStripMenuItem,
             this.显示全部ToolStripMenuItem});
             this.toolStripMenuItem2.Image = ((Image)(resources.GetObject("toolStripMenuItem2.Image")));
             this.toolStripMenuItem2.Name = "toolStripMenuItem2";
             this.toolStripMenuItem2.Size = new Size(83, 23);
             this.toolStripMenuItem2.Text = "显示选项";
             // 
+            // 显示前100条记录ToolStripMenuItem
+            // 
+            this.显示前100条记录ToolStripMenuItem.Name = "显示前100条记录ToolStripMenuItem";
+            this.显示前100条记录ToolStripMenuItem.Size = new Size(164, 22);
+            this.显示前100条记录ToolStripMenuItem.Text = "显示前100条记录";
+            this.显示前100条记录ToolStripMenuItem.Click += new EventHandler(this.显示前100条记录ToolStripMenuItem_Click);
+            // 
             // 显示前200条记录ToolStripMenuItem
             // 
             this.显示前200条记录ToolStripMenuItem.Name = "显示前200条记录ToolStripMenuItem";
             this.显示前200条记录ToolStripMenuItem.Size = new Size(164, 22);
-            this.显示前200条记录ToolStripMenuItem.Text = "显示前100条记录";
+            this.显示前200条记录ToolStripMenuItem.Text = "显示前200条记录";
             this.显示前200条记录ToolStripMenuItem.Click += new EventHandler(this.显示前200条记录ToolStripMenuItem_Click);
             // 
             // 显示前500条记录ToolStripMenuItem
             // 
             this.显示前500条记录ToolStripMenuItem.Name = "显示前500条记录ToolStripMenuItem";
             this.显示前500条记录ToolStripMenuItem.Size = new Size(164, 22);
-            this.显示前500条记录ToolStripMenuItem.Text = "显示前200条记录";
+            this.显示前500条记录ToolStripMenuItem.Text = "显示前500条记录";
             this.显示前500条记录ToolStripMenuItem.Click += new EventHandler(this.显示前500条记录ToolStripMenuItem_Click);
-            // 
-            // 显示前1000条记录ToolStripMenuItem
-            // 
-            this.显示前1000条记录ToolStripMenuItem.Name = "显示前1000条记录ToolStripMenuItem";
-            this.显示前1000条记录ToolStripMenuItem.Size = new Size(164, 22);
-            this.显示前1000条记录ToolStripMenuItem.Text = "显示前500条记录";
-            this.显示前1000条记录ToolStripMenuItem.Click += new EventHandler(this.显示前1000条记录ToolStripMenuItem_Click);
             // 
             // 显示全部ToolStripMenuItem
             // 

@@ -23,7 +23,7 @@ public class QualityMeetingTests : QisTest
         fmQualityMeeting screen = Screen();
         Assert.Equal(50, Column(screen, 0).Count);
         Assert.Equal("M510", Column(screen, 0)[0]);
-        string[] items = { "显示前200条记录ToolStripMenuItem_Click", "显示前500条记录ToolStripMenuItem_Click", "显示前1000条记录ToolStripMenuItem_Click", "显示全部ToolStripMenuItem_Click", "刷新ToolStripMenuItem_Click" };
+        string[] items = { "显示前100条记录ToolStripMenuItem_Click", "显示前200条记录ToolStripMenuItem_Click", "显示前500条记录ToolStripMenuItem_Click", "显示全部ToolStripMenuItem_Click", "刷新ToolStripMenuItem_Click" };
         int[] counts = { 100, 200, 500, 510, 50 };
         for (int i = 0; i < items.Length; i++)
         {
