@@ -231,7 +231,7 @@ namespace QIS
             this.dataGridView1.Size = new System.Drawing.Size(763, 416);
             this.dataGridView1.TabIndex = 11;
             // CellDoubleClick rather than CellContentDoubleClick, which Mono never raises.
-            this.dataGridView1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView1CellContentDoubleClick);
+            this.dataGridView1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView1CellDoubleClick);
             // 
             // groupBox1
             // 

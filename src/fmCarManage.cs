@@ -369,7 +369,7 @@ namespace QIS
         /// CAR and SCAR keep the list at index 14, CCAR at 15, because the CCAR view carries one
         /// more column before it.
         /// </summary>
-        private void DataGridView1CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void DataGridView1CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             string fminformation = "";
             int num =0;

@@ -92,7 +92,7 @@ namespace QIS
             dataGridView1.Height = this.Height - 140;
         }
         //双击显示会议详细信息
-        private void dataGridView1_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void dataGridView1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             string inf = "";
             try
@@ -379,7 +379,7 @@ namespace QIS
             this.dataGridView1.Size = new Size(833, 457);
             this.dataGridView1.TabIndex = 13;
             // CellDoubleClick rather than CellContentDoubleClick, which Mono never raises.
-            this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellContentDoubleClick);
+            this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.dataGridView1_CellDoubleClick);
             // 
             // toolStripTextBox1
             // 

@@ -193,7 +193,7 @@ namespace QIS
         }
 
         //表单信息查看弹出
-        private void DataGridView1CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void DataGridView1CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             string str = "";
             try
@@ -342,7 +342,7 @@ namespace QIS
             this.dataGridView1.Size = new Size(759, 472);
             this.dataGridView1.TabIndex = 12;
             // CellDoubleClick rather than CellContentDoubleClick, which Mono never raises.
-            this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.DataGridView1CellContentDoubleClick);
+            this.dataGridView1.CellDoubleClick += new DataGridViewCellEventHandler(this.DataGridView1CellDoubleClick);
             // 
             // fmReliability
             // 
