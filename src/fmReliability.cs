@@ -142,12 +142,12 @@ namespace QIS
             }
         }
 
-        private void 刷新ToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void 刷新ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Reliability_Event();
         }
 
-        private void 导出ToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void 导出ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             导出ToolStripMenuItem.Text = "请稍候，数据导出中...";
             QISclass.DBOperate dboperate = new DBOperate();
@@ -155,7 +155,7 @@ namespace QIS
             导出ToolStripMenuItem.Text = "数据导出";
         }
 
-        private void toolStripMenuItem1_Click_1(object sender, EventArgs e)
+        private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             // The search lists without the Remark column. It has its own query, so refresh, delete
             // and the add/update callbacks still list every column through the field str.
@@ -304,7 +304,7 @@ namespace QIS
             this.toolStripMenuItem1.Name = "toolStripMenuItem1";
             this.toolStripMenuItem1.Size = new Size(59, 23);
             this.toolStripMenuItem1.Text = "查找";
-            this.toolStripMenuItem1.Click += new EventHandler(this.toolStripMenuItem1_Click_1);
+            this.toolStripMenuItem1.Click += new EventHandler(this.toolStripMenuItem1_Click);
             // 
             // 刷新ToolStripMenuItem
             // 
@@ -312,7 +312,7 @@ namespace QIS
             this.刷新ToolStripMenuItem.Name = "刷新ToolStripMenuItem";
             this.刷新ToolStripMenuItem.Size = new Size(59, 23);
             this.刷新ToolStripMenuItem.Text = "刷新";
-            this.刷新ToolStripMenuItem.Click += new EventHandler(this.刷新ToolStripMenuItem_Click_1);
+            this.刷新ToolStripMenuItem.Click += new EventHandler(this.刷新ToolStripMenuItem_Click);
             // 
             // 导出ToolStripMenuItem
             // 
@@ -320,7 +320,7 @@ namespace QIS
             this.导出ToolStripMenuItem.Name = "导出ToolStripMenuItem";
             this.导出ToolStripMenuItem.Size = new Size(59, 23);
             this.导出ToolStripMenuItem.Text = "导出";
-            this.导出ToolStripMenuItem.Click += new EventHandler(this.导出ToolStripMenuItem_Click_1);
+            this.导出ToolStripMenuItem.Click += new EventHandler(this.导出ToolStripMenuItem_Click);
             // 
             // dataGridView1
             // 

@@ -24,7 +24,7 @@ public class ReliabilityTests : QisTest
         Assert.Equal(new[] { "R1" }, Column(screen, 0));
         Assert.Equal("备注", screen.dataGridView1.Columns[9].Name);
         Test("R2", "pn-2", "低温", "完成", "NG");
-        Call(screen, "刷新ToolStripMenuItem_Click_1");
+        Call(screen, "刷新ToolStripMenuItem_Click");
         Assert.Equal(new[] { "R1", "R2" }, Column(screen, 0).OrderBy(n => n));
     }
 
@@ -40,7 +40,7 @@ public class ReliabilityTests : QisTest
         fmReliability screen = Screen();
         Set(screen, "toolStripComboBox1", mode);
         Set(screen, "toolStripTextBox1", keyword);
-        Call(screen, "toolStripMenuItem1_Click_1");
+        Call(screen, "toolStripMenuItem1_Click");
         Assert.Equal(new[] { "R1" }, Column(screen, 0));
     }
 
@@ -49,10 +49,10 @@ public class ReliabilityTests : QisTest
     {
         fmReliability screen = Screen();
         Set(screen, "toolStripTextBox1", "高温");
-        Assert.Equal(new[] { "请选择查找方式,并填写要查找的内容。" }, Dialogs(() => Call(screen, "toolStripMenuItem1_Click_1")));
+        Assert.Equal(new[] { "请选择查找方式,并填写要查找的内容。" }, Dialogs(() => Call(screen, "toolStripMenuItem1_Click")));
         Set(screen, "toolStripComboBox1", "按试验项目");
         Set(screen, "toolStripTextBox1", "");
-        Assert.Equal(new[] { "请选择查找方式,并填写要查找的内容。" }, Dialogs(() => Call(screen, "toolStripMenuItem1_Click_1")));
+        Assert.Equal(new[] { "请选择查找方式,并填写要查找的内容。" }, Dialogs(() => Call(screen, "toolStripMenuItem1_Click")));
     }
 
     [Fact]
@@ -60,7 +60,7 @@ public class ReliabilityTests : QisTest
     {
         Test("R1", "pn-1", "高温", "进行中", "OK");
         fmReliability screen = Screen();
-        string sheet = Output(() => Call(screen, "导出ToolStripMenuItem_Click_1"));
+        string sheet = Output(() => Call(screen, "导出ToolStripMenuItem_Click"));
         Assert.StartsWith("试验编号\t试验产品/物料\t试验目的\t", sheet);
         Assert.Contains("\r\nR1\tpn-1\tpurpose\tT-01\t高温\t", sheet);
     }
