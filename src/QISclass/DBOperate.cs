@@ -16,17 +16,17 @@ namespace QIS.QISclass
         ///</summary>
         public SqlConnection getConnect ()
         {         
-            SqlConnection strCon = new SqlConnection();
+            SqlConnection connection = new SqlConnection();
             DBConnection myCon = new DBConnection();
             try{
-                strCon.ConnectionString =Deencrypt_QIS(myCon.MyConnectionString());
+                connection.ConnectionString =Deencrypt_QIS(myCon.MyConnectionString());
             }
             catch
             {
                 MessageBox.Show("软件配置文件错误，退出系统。");
                 Application.Exit();
             }
-            return strCon;
+            return connection;
         }
 
         ///<summary>
@@ -35,18 +35,18 @@ namespace QIS.QISclass
         ///</summary>
         public SqlConnection getConnect_Yield()
         {
-            SqlConnection strCon = new SqlConnection();
+            SqlConnection connection = new SqlConnection();
             DBConnection myCon = new DBConnection();
             try
             {
-                strCon.ConnectionString = Deencrypt_Yield(myCon.MyConnectionString_Yield());                
+                connection.ConnectionString = Deencrypt_Yield(myCon.MyConnectionString_Yield());                
             }
             catch
             {
                 MessageBox.Show("软件配置文件错误，退出系统。");
                 Application.Exit();
             }
-            return strCon;
+            return connection;
         }
 
         public static string[] CODE = new string[]{ "CODE_TABLE_PLACEHOLDER" };
@@ -162,13 +162,13 @@ namespace QIS.QISclass
         {
             int result = 0;
 
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand(strSql, strConnection);
+                    SqlCommand cmd = new SqlCommand(strSql, connection);
                     cmd.Parameters.AddRange(parameters);
                     result = cmd.ExecuteNonQuery(); 
                 }
@@ -179,7 +179,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
@@ -187,13 +187,13 @@ namespace QIS.QISclass
         public int BackupDataFile(string strSql)
         {
             int result = -555;
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand(strSql, strConnection);
+                    SqlCommand cmd = new SqlCommand(strSql, connection);
                     result = cmd.ExecuteNonQuery();
                 }
             }
@@ -203,7 +203,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
@@ -211,13 +211,13 @@ namespace QIS.QISclass
         public int OperateData_Yield(string strSql)
         {
             int result = 0;
-            SqlConnection strConnection = getConnect_Yield();
+            SqlConnection connection = getConnect_Yield();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand(strSql, strConnection);
+                    SqlCommand cmd = new SqlCommand(strSql, connection);
                     result = cmd.ExecuteNonQuery();
                 }
             }
@@ -227,7 +227,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
@@ -240,13 +240,13 @@ namespace QIS.QISclass
         public void BindDataGridView(DataGridView dgv, string sql)
         {
 
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlDataAdapter adapter = new SqlDataAdapter(sql, strConnection);
+                    SqlDataAdapter adapter = new SqlDataAdapter(sql, connection);
                     DataSet ds = new DataSet();
                     adapter.Fill(ds);
                     dgv.DataSource = ds.Tables[0];
@@ -259,20 +259,20 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
         }
 
         public void BindDataGridView_Yield(DataGridView dgv, string sql)
         {
 
-            SqlConnection strConnection = getConnect_Yield();
+            SqlConnection connection = getConnect_Yield();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlDataAdapter adapter = new SqlDataAdapter(sql, strConnection);
+                    SqlDataAdapter adapter = new SqlDataAdapter(sql, connection);
                     DataSet ds = new DataSet();
                     adapter.Fill(ds);
                     dgv.DataSource = ds.Tables[0];
@@ -285,7 +285,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
         }
         ///<summary>
@@ -295,13 +295,13 @@ namespace QIS.QISclass
         ///</summary>
         public void BindDropdownlist(string strTable, ComboBox cb, int i)
         {
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand("select * from " + strTable, strConnection);
+                    SqlCommand cmd = new SqlCommand("select * from " + strTable, connection);
                     SqlDataReader r = cmd.ExecuteReader();
                     while (r.Read())
                     {
@@ -315,19 +315,19 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
         }
 
         public void BindDropdownlist_toolStripComBox(string strTable, ToolStripComboBox cb, int i)
         {
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand("select * from " + strTable, strConnection);
+                    SqlCommand cmd = new SqlCommand("select * from " + strTable, connection);
                     SqlDataReader r = cmd.ExecuteReader();
                     while (r.Read())
                     {
@@ -341,18 +341,18 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
         }
         public void BindDropdownlistForItem(string str, ComboBox cb)
         {
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand(str, strConnection);
+                    SqlCommand cmd = new SqlCommand(str, connection);
                     SqlDataReader r = cmd.ExecuteReader();
                     while (r.Read())
                     {
@@ -366,7 +366,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
         }
         ///<summary>
@@ -376,13 +376,13 @@ namespace QIS.QISclass
         ///</summary>
         public void BindDropdownlist(string strTable, ComboBox cb, int i, int j)
         {
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand("select * from " + strTable, strConnection);
+                    SqlCommand cmd = new SqlCommand("select * from " + strTable, connection);
                     SqlDataReader r = cmd.ExecuteReader();
                     while (r.Read())
                     {
@@ -396,7 +396,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
         }
         ///<summary>
@@ -407,13 +407,13 @@ namespace QIS.QISclass
         ///</summary>
         public void BindDropNgItemsdownlist(string strTable, ComboBox cb, int i, int j,int k, string str)
         {
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand("select * from " + strTable, strConnection);
+                    SqlCommand cmd = new SqlCommand("select * from " + strTable, connection);
                     SqlDataReader r = cmd.ExecuteReader();
                     while (r.Read())
                     {
@@ -430,18 +430,18 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
         }
         public void BindDropdownlist_Yield(string strTable, ComboBox cb, int i)
         {
-            SqlConnection strConnection = getConnect_Yield();
+            SqlConnection connection = getConnect_Yield();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand("select * from " + strTable, strConnection);
+                    SqlCommand cmd = new SqlCommand("select * from " + strTable, connection);
                     SqlDataReader r = cmd.ExecuteReader();
                     while (r.Read())
                     {
@@ -455,7 +455,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
         }
         ///<summary>
@@ -465,13 +465,13 @@ namespace QIS.QISclass
         public DataSet GetTable(string sql, params SqlParameter[] parameters)
         {
             DataSet ds = null;
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlDataAdapter adapter = new SqlDataAdapter(sql, strConnection);
+                    SqlDataAdapter adapter = new SqlDataAdapter(sql, connection);
                     adapter.SelectCommand.Parameters.AddRange(parameters);
                     ds = new DataSet();
                     adapter.Fill(ds);
@@ -488,13 +488,13 @@ namespace QIS.QISclass
         public DataSet GetTable_Yield(string sql)
         {
             DataSet ds = null;
-            SqlConnection strConnection = getConnect_Yield();
+            SqlConnection connection = getConnect_Yield();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlDataAdapter adapter = new SqlDataAdapter(sql, strConnection);
+                    SqlDataAdapter adapter = new SqlDataAdapter(sql, connection);
                     ds = new DataSet();
                     adapter.Fill(ds);
                     ds.Dispose();
@@ -514,13 +514,13 @@ namespace QIS.QISclass
         public int OperateData_Qurry(string strSql)
         {
             int result = 0;
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand(strSql, strConnection);
+                    SqlCommand cmd = new SqlCommand(strSql, connection);
                     result = (int)cmd.ExecuteScalar();
                 }
             }
@@ -530,7 +530,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
@@ -538,13 +538,13 @@ namespace QIS.QISclass
         public int OperateData_Qurry_Yield(string strSql)
         {
             int result = 0;
-            SqlConnection strConnection = getConnect_Yield();
+            SqlConnection connection = getConnect_Yield();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand(strSql, strConnection);
+                    SqlCommand cmd = new SqlCommand(strSql, connection);
                     result = (int)cmd.ExecuteScalar();
                 }
             }
@@ -554,7 +554,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
@@ -569,13 +569,13 @@ namespace QIS.QISclass
         {
             string result = "";
             SqlDataReader r = null;
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand(strSql, strConnection);
+                    SqlCommand cmd = new SqlCommand(strSql, connection);
                    r = cmd.ExecuteReader();
                    while (r.Read())
                    {
@@ -589,7 +589,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
@@ -598,13 +598,13 @@ namespace QIS.QISclass
         {
             string result = "";
             SqlDataReader r = null;
-            SqlConnection strConnection = getConnect_Yield();
+            SqlConnection connection = getConnect_Yield();
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlCommand cmd = new SqlCommand(strSql, strConnection);
+                    SqlCommand cmd = new SqlCommand(strSql, connection);
                     r = cmd.ExecuteReader();
                     while (r.Read())
                     {
@@ -622,7 +622,7 @@ namespace QIS.QISclass
                 {
                     r.Close();
                 }
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
@@ -690,15 +690,15 @@ namespace QIS.QISclass
         }
         public string[] BindDataArray_yield(string sql)
         {
-            SqlConnection strConnection = getConnect_Yield();
+            SqlConnection connection = getConnect_Yield();
             int i = 0;
             string[] result = null;
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlDataAdapter adapter = new SqlDataAdapter(sql, strConnection);
+                    SqlDataAdapter adapter = new SqlDataAdapter(sql, connection);
                     DataSet ds = new DataSet();
                     adapter.Fill(ds);
                     ds.Dispose();
@@ -715,21 +715,21 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
         public string[,] BindDataArray2Dim_yield(string sql)
         {
-            SqlConnection strConnection = getConnect_Yield();
+            SqlConnection connection = getConnect_Yield();
             int i = 0;
             string[,] result = null;
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlDataAdapter adapter = new SqlDataAdapter(sql, strConnection);
+                    SqlDataAdapter adapter = new SqlDataAdapter(sql, connection);
                     DataSet ds = new DataSet();
                     adapter.Fill(ds);
                     ds.Dispose();
@@ -751,21 +751,21 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
         public string[] BindDataArray(string sql)
         {
-            SqlConnection strConnection = getConnect();
+            SqlConnection connection = getConnect();
             int i = 0;
             string[] result = null;
             try
             {
-                using (SqlConnection con = strConnection)
+                using (SqlConnection con = connection)
                 {
                     con.Open();
-                    SqlDataAdapter adapter = new SqlDataAdapter(sql, strConnection);
+                    SqlDataAdapter adapter = new SqlDataAdapter(sql, connection);
                     DataSet ds = new DataSet();
                     adapter.Fill(ds);
                     ds.Dispose();
@@ -782,7 +782,7 @@ namespace QIS.QISclass
             }
             finally
             {
-                strConnection.Close();
+                connection.Close();
             }
             return result;
         }
