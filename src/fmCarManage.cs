@@ -407,8 +407,8 @@ namespace QIS
                 for (int j = 0; j < name.Length; j++)
                 {
                     fminformation = fminformation + name[j] + ":\r\n";
-                    string actionid = "select * from ActionListView where 行动编号='" + name[j].Replace("'", "''") + "'";
-                    DataSet dsactionid = db.GetTable(actionid);
+                    string sql = "select * from ActionListView where 行动编号='" + name[j].Replace("'", "''") + "'";
+                    DataSet dsactionid = db.GetTable(sql);
                     dsactionid.Dispose();
                     fminformation = fminformation + "原因:" + dsactionid.Tables[0].Rows[0][2] + "\r\n";
                     fminformation = fminformation + "内容: " + dsactionid.Tables[0].Rows[0][3] + "\r\n";
@@ -684,8 +684,8 @@ namespace QIS
                 for (int j = 0; j < name.Length; j++)
                 {
                     s = s + (j + 1) + "." + name[j] + ":\r\n";
-                    string actionid = "select * from ActionListView where 行动编号='" + name[j].Replace("'", "''") + "'";
-                    DataSet ds = db.GetTable(actionid);
+                    string sql = "select * from ActionListView where 行动编号='" + name[j].Replace("'", "''") + "'";
+                    DataSet ds = db.GetTable(sql);
                     ds.Dispose();
                     s = s + ds.Tables[0].Rows[0][2] + "\r\n";
                 }
@@ -713,8 +713,8 @@ namespace QIS
                 for (int j = 0; j < name.Length; j++)
                 {
                     s = s + (j + 1) + "." + name[j] + ":\r\n";
-                    string actionid = "select * from ActionListView where 行动编号='" + name[j].Replace("'", "''") + "'";
-                    DataSet ds = db.GetTable(actionid);
+                    string sql = "select * from ActionListView where 行动编号='" + name[j].Replace("'", "''") + "'";
+                    DataSet ds = db.GetTable(sql);
                     ds.Dispose();
                     s = s + ds.Tables[0].Rows[0][3] + "\r\n";
                     s = s + "负责人：" + ds.Tables[0].Rows[0][4] + "    ";
