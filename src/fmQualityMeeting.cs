@@ -209,8 +209,8 @@ namespace QIS
                         MessageBox.Show("无此查找条件。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         return;
                 }
-                QIS.QISclass.DBOperate fp = new QIS.QISclass.DBOperate();
-                fp.BindDataGridView(dataGridView1,sql);
+                QIS.QISclass.DBOperate db = new QIS.QISclass.DBOperate();
+                db.BindDataGridView(dataGridView1,sql);
             }
         }
 
@@ -229,15 +229,15 @@ namespace QIS
                 // so the database must parse that format. Unlike the other queries, this one has
                 // no ordering.
                 string sql = "select * from  QualityMeetingView where 会议日期>='" + dateTimePicker1.Value.ToShortDateString() + "' and 会议日期<='" + dateTimePicker2.Value.ToShortDateString() + "' ";
-                QIS.QISclass.DBOperate fp = new QIS.QISclass.DBOperate();
-                fp.BindDataGridView(dataGridView1, sql);
+                QIS.QISclass.DBOperate db = new QIS.QISclass.DBOperate();
+                db.BindDataGridView(dataGridView1, sql);
             }
         }
         //刷新
         private void 刷新ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            QIS.QISclass.DBOperate fp = new QIS.QISclass.DBOperate();
-            fp.BindDataGridView(dataGridView1, sql_50);
+            QIS.QISclass.DBOperate db = new QIS.QISclass.DBOperate();
+            db.BindDataGridView(dataGridView1, sql_50);
         }
         //修改
         private void 修改ToolStripMenuItem_Click(object sender, EventArgs e)
@@ -255,10 +255,10 @@ namespace QIS
                 }
                 // The first cell of the selected row is passed to the edit form as the record id.
                 string tid = dataGridView1.SelectedCells[0].OwningRow.Cells[0].Value.ToString();
-                fmQltMtUpdate fp = new fmQltMtUpdate();
-                fp.datableId = tid;
-                fp.MyEvent += new MyDelegate(this.fmQualityMeeting_Event);
-                fp.Show();
+                fmQltMtUpdate fm = new fmQltMtUpdate();
+                fm.dataid = tid;
+                fm.MyEvent += new MyDelegate(this.fmQualityMeeting_Event);
+                fm.Show();
             }
         }
 
