@@ -638,15 +638,10 @@ namespace QIS.QISclass
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
 
             excelApp.Application.Workbooks.Add(true);
-            int index = 1;
             //写入标题
             for (int i = 0; i < dgv.ColumnCount; i++)
             {
                 excelApp.Cells[1, i + 1] = dgv.Columns[i].HeaderText;
-                if (index == 0)
-                {
-                    index = 1;
-                }
             }
             //写入数值  
 
@@ -670,14 +665,9 @@ namespace QIS.QISclass
         {
             Microsoft.Office.Interop.Excel.Application excelApp = new Microsoft.Office.Interop.Excel.Application();
             excelApp.Application.Workbooks.Add(true);
-            int index = 1;
             for (int i = 0; i < lv.Columns.Count; i++)
             {
                 excelApp.Cells[1, i + 1] = lv.Columns[i].Text;
-                if (index == 0)
-                {
-                    index = 1;
-                }
             }
             for (int r = 0; r < lv.Items.Count; r++)
             {

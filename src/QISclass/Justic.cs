@@ -13,8 +13,7 @@ namespace QIS.QISclass
             {
                 if (!Char.IsNumber(tempString[i]))
                 {
-                    temp = false;
-                    return temp;
+                    return false;
                 }
                 temp = true;
             }
