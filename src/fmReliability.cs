@@ -26,7 +26,7 @@ namespace QIS
         /// One detail form is shared, so each double-click replaces its text and shows it again.
         /// </summary>
         public fmInforShow fminforshow = new fmInforShow();
-        public string str = "";
+        public string str_BindDataGridView = "";
         public bool auth = false;
         public fmReliability()
         {
@@ -47,9 +47,9 @@ namespace QIS
             // Permission is read once at load. It gates only add, update and delete; search,
             // refresh and export are open to all.
             auth = Auth.CheckAuth("Tqc", 2);
-            str = "select ReliabityNo as '试验编号', ProductPN as '试验产品/物料',ReliabityPopurse as '试验目的', TestItemNo as '试验项目编号',TestItem as '试验名称', StartDate as '试验开始日期', NeXtDueDate as '下阶段到期日', TestStatus as '试验状态', TestResult as '试验数据/结果',Remark as '备注' from Reliability";
+            str_BindDataGridView = "select ReliabityNo as '试验编号', ProductPN as '试验产品/物料',ReliabityPopurse as '试验目的', TestItemNo as '试验项目编号',TestItem as '试验名称', StartDate as '试验开始日期', NeXtDueDate as '下阶段到期日', TestStatus as '试验状态', TestResult as '试验数据/结果',Remark as '备注' from Reliability";
             QISclass.DBOperate dboperate = new DBOperate();
-            dboperate.BindDataGridView(dataGridView1, str);
+            dboperate.BindDataGridView(dataGridView1, str_BindDataGridView);
             toolStripComboBox1.Items.Add("按试验项目");
             toolStripComboBox1.Items.Add("按试验产品/物料");
             toolStripComboBox1.Items.Add("按试验状态");
@@ -59,7 +59,7 @@ namespace QIS
         private void Reliability_Event() 
         {
             QISclass.DBOperate dboperate = new DBOperate();
-            dboperate.BindDataGridView(dataGridView1, str);
+            dboperate.BindDataGridView(dataGridView1, str_BindDataGridView);
         }
 
 
@@ -71,7 +71,7 @@ namespace QIS
                 return;
             }
             fmReliability_Add fmadd = new fmReliability_Add();
-            // The add form raises MyEvent to reload the grid with whatever str currently holds.
+            // The add form raises MyEvent to reload the grid with str_BindDataGridView.
             fmadd.MyEvent += new MyDelegate(Reliability_Event);
             fmadd.Show();
         }
@@ -158,7 +158,7 @@ namespace QIS
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
             // The search lists without the Remark column. It has its own query, so refresh, delete
-            // and the add/update callbacks still list every column through the field str.
+            // and the add/update callbacks still list every column through str_BindDataGridView.
             string str = "select ReliabityNo as '试验编号',ProductPN as '试验产品/物料',ReliabityPopurse as '试验目的', TestItemNo as '试验项目编号',TestItem as '试验名称', StartDate as '试验开始日期', NeXtDueDate as '下阶段到期日', TestStatus as '试验状态', TestResult as '试验结果' from Reliability";
             string sql = "";
             // && binds tighter than ||, so this rejects the search when the combo text is none of
